@@ -1,0 +1,27 @@
+using System.Collections.Generic;
+using Talmevik.LinkingMedinetAdapterContracts.DataContracts;
+
+namespace Talmevik.LinkingMedinetAdapterContracts.BusinessContracts
+{
+    /// <summary>
+    /// Syncs business addresses, one at a time or as a list.
+    /// </summary>
+    public interface ILinkingBusinessAddressBusiness
+    {
+        /// <summary>
+        /// Update business info into Medinet database.
+        /// </summary>
+        /// <param name="businessAddress">ILinkingBusinessAddress</param>
+        /// <returns></returns>
+        bool UpdateBusinessAddressInfo(ILinkingBusinessAddress businessAddress);
+        /// <summary>
+        /// List overload, returning a single result for the whole batch.
+        /// </summary>
+        bool UpdateBusinessAddressInfo(IList<ILinkingBusinessAddress> businessAddresses);
+
+        /// <summary>
+        /// replaceByPracnet decides which side wins where both sides hold a value.
+        /// </summary>
+        bool LinkBusinessAddressInfo(ILinkingBusinessAddress pracnetObj, ILinkingBusinessAddress medinetObj, bool replaceByPracnet);
+    }
+}
