@@ -25,11 +25,12 @@ namespace Talmevik.LinkingMedinetAdapterContracts.Common
         {
             get
             {
-                // An empty result marks the settings as incomplete. Every helper and context
+                // An empty result marks the settings as incomplete: no data source or catalog, or
+                // SQL authentication without a user name or password. Every helper and context
                 // getter below throws on an empty string rather than connecting.
                 if (string.IsNullOrWhiteSpace(DataSource)
                     || string.IsNullOrWhiteSpace(InitialCatalog)
-                    || (IntegratedSecurity && (string.IsNullOrWhiteSpace(UserID) || string.IsNullOrWhiteSpace(Password))))
+                    || (!IntegratedSecurity && (string.IsNullOrWhiteSpace(UserID) || string.IsNullOrWhiteSpace(Password))))
                 {
                     return string.Empty;
                 }

@@ -202,8 +202,7 @@ namespace Talmevik.LinkingMedinetAdapterContracts.Common
 
 
         /// <summary>
-        /// SendPdf and the provider-specific fields below are not copied, so a clone starts with
-        /// defaults for them.
+        /// Copies every stored property; the parent config reference is left unset.
         /// </summary>
         public InvestigationDetail Clone()
         {
@@ -228,6 +227,20 @@ namespace Talmevik.LinkingMedinetAdapterContracts.Common
                 UpdatedGuid = UpdatedGuid,
                 DeletedDate = DeletedDate,
                 DeletedGuid = DeletedGuid,
+                SendPdf = SendPdf,
+                PasswordEncrypted = PasswordEncrypted,
+                CertPasswordEncrypted = CertPasswordEncrypted,
+                Specialty = Specialty,
+                ImportedCertificatePath = ImportedCertificatePath,
+                Organisation = Organisation,
+                RefDocInfoLastUpdatedTime = RefDocInfoLastUpdatedTime,
+                ClinicUsername = ClinicUsername,
+                ServiceBaseURL = ServiceBaseURL,
+                UpdatingInterval = UpdatingInterval,
+                MaxRecordMatchingNum = MaxRecordMatchingNum,
+                IsTermAndConditionRead = IsTermAndConditionRead,
+                ServiceEnabled = ServiceEnabled,
+                IsStagingEnv = IsStagingEnv,
             };
         }
 
@@ -256,6 +269,20 @@ namespace Talmevik.LinkingMedinetAdapterContracts.Common
             UpdatedGuid = newObj.UpdatedGuid;
             DeletedDate = newObj.DeletedDate;
             DeletedGuid = newObj.DeletedGuid;
+            SendPdf = newObj.SendPdf;
+            PasswordEncrypted = newObj.PasswordEncrypted;
+            CertPasswordEncrypted = newObj.CertPasswordEncrypted;
+            Specialty = newObj.Specialty;
+            ImportedCertificatePath = newObj.ImportedCertificatePath;
+            Organisation = newObj.Organisation;
+            RefDocInfoLastUpdatedTime = newObj.RefDocInfoLastUpdatedTime;
+            ClinicUsername = newObj.ClinicUsername;
+            ServiceBaseURL = newObj.ServiceBaseURL;
+            UpdatingInterval = newObj.UpdatingInterval;
+            MaxRecordMatchingNum = newObj.MaxRecordMatchingNum;
+            IsTermAndConditionRead = newObj.IsTermAndConditionRead;
+            ServiceEnabled = newObj.ServiceEnabled;
+            IsStagingEnv = newObj.IsStagingEnv;
         }
 
         /// <summary>
