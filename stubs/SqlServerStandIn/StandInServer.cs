@@ -57,7 +57,7 @@ namespace SqlServerStandIn
                     new Thread(() => Serve(client)) { IsBackground = true }.Start();
                 }
             }
-            catch (Exception ex) when (ex is SocketException || ex is ObjectDisposedException)
+            catch (Exception ex) when (ex is SocketException || ex is ObjectDisposedException || ex is InvalidOperationException)
             {
                 // The listener was stopped.
             }
