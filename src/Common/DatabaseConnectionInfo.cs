@@ -231,8 +231,8 @@ namespace Talmevik.LinkingMedinetAdapterContracts.Common
                     {
                         _pracnetContext.Database.Connection.Open();
                     }
+                    return _pracnetContext;
                 }
-                return _pracnetContext;
             }
         }
 
@@ -258,8 +258,8 @@ namespace Talmevik.LinkingMedinetAdapterContracts.Common
                     {
                         _medinetContext.Database.Connection.Open();
                     }
+                    return _medinetContext;
                 }
-                return _medinetContext;
             }
         }
 
@@ -285,8 +285,8 @@ namespace Talmevik.LinkingMedinetAdapterContracts.Common
                     {
                         _medinetCliniContext.Database.Connection.Open();
                     }
+                    return _medinetCliniContext;
                 }
-                return _medinetCliniContext;
             }
         }
 
@@ -327,8 +327,8 @@ namespace Talmevik.LinkingMedinetAdapterContracts.Common
                         {
                             _p2KMigrationDbContext.Database.Connection.Open();
                         }
+                        return _p2KMigrationDbContext;
                     }
-                    return _p2KMigrationDbContext;
                 }
                 catch (Exception)
                 {
@@ -338,30 +338,42 @@ namespace Talmevik.LinkingMedinetAdapterContracts.Common
         }
 
         /// <summary>
-        /// Disposes and clears all four contexts so the next read recreates them from the current
-        /// settings. The DatabaseHelper instances are left as they are.
+        /// Disposes and clears all four contexts, each under the lock its getter takes, so the next
+        /// read recreates them from the current settings. The DatabaseHelper instances are left as they are.
         /// </summary>
         public static void CloseConnection()
         {
-            if (_pracnetContext != null)
+            lock (_lockPracnetDbContext)
             {
-                _pracnetContext.Dispose();
-                _pracnetContext = null;
+                if (_pracnetContext != null)
+                {
+                    _pracnetContext.Dispose();
+                    _pracnetContext = null;
+                }
             }
-            if (_medinetContext != null)
+            lock (_lockMedinetDbContext)
             {
-                _medinetContext.Dispose();
-                _medinetContext = null;
+                if (_medinetContext != null)
+                {
+                    _medinetContext.Dispose();
+                    _medinetContext = null;
+                }
             }
-            if (_medinetCliniContext != null)
+            lock (_lockMedinetClinicDbContext)
             {
-                _medinetCliniContext.Dispose();
-                _medinetCliniContext = null;
+                if (_medinetCliniContext != null)
+                {
+                    _medinetCliniContext.Dispose();
+                    _medinetCliniContext = null;
+                }
             }
-            if (_p2KMigrationDbContext != null)
+            lock (_lockP2KDbContext)
             {
-                _p2KMigrationDbContext.Dispose();
-                _p2KMigrationDbContext = null;
+                if (_p2KMigrationDbContext != null)
+                {
+                    _p2KMigrationDbContext.Dispose();
+                    _p2KMigrationDbContext = null;
+                }
             }
         }
 
